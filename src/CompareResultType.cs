@@ -1,0 +1,7 @@
+namespace FolderCompare
+{
+    public enum CompareResultType
+    {
+        SAME, NOTSAME, UNKNOWN
+    }
+}
