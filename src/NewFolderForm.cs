@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace FolderCompare
+{
+    public partial class NewFolderForm : Form
+    {
+        public NewFolderForm()
+        {
+            InitializeComponent();
+        }
+    }
+}
