@@ -1,0 +1,9 @@
+#!/usr/bin/env bash
+# Builds FolderCompare when needed and starts it under Mono on the current display.
+set -e
+cd "$(dirname "$0")"
+dotnet build src/FolderCompare.csproj -c Release -v quiet -nologo > /dev/null
+# %appdata% has no value on Linux and Mono looks the name up exactly; MONO_IOMAP lets the
+# program's backslash paths name real folders.
+export appdata="${appdata:-$HOME/.config}" MONO_IOMAP=all
+exec mono src/bin/Release/net48/FolderCompare.exe "$@"
