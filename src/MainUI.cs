@@ -507,13 +507,17 @@ namespace FolderCompare
         
         /// <summary>
         /// Process.Start with a path opens it through its shell association: folders in Explorer,
-        /// files in their default program. Any failure is shown, not thrown.
+        /// files in their default program. Any failure is shown, not thrown. Mono does not hand a
+        /// path or URL on to the Linux desktop's opener, so there xdg-open is started for it.
         /// </summary>
         private void ExecuteCommand(string sCmd)
         {
 			try
 			{
-				System.Diagnostics.Process.Start(sCmd);
+				if (Environment.OSVersion.Platform == PlatformID.Unix)
+					System.Diagnostics.Process.Start("xdg-open", "\"" + sCmd + "\"");
+				else
+					System.Diagnostics.Process.Start(sCmd);
 			}
 			catch(Exception ex)
 			{
