@@ -449,9 +449,9 @@ namespace FolderCompare
             Image img = imglist.Images[(int)ImageIndexList.FILE];
             CompareResultType compRes = CompareResultType.UNKNOWN;
 
-            // The placeholder has a warning icon and four empty cells, so each grid needs five
-            // columns with the image column first.
-            object[] row1Val = new object[] { SystemIcons.Warning, string.Empty, string.Empty,
+            // The placeholder has a warning icon, as a bitmap that every image cell can paint, and
+            // four empty cells, so each grid needs five columns with the image column first.
+            object[] row1Val = new object[] { SystemIcons.Warning.ToBitmap(), string.Empty, string.Empty,
                 string.Empty, string.Empty };
 
             foreach (CompareFileInfo info in aiCompareFileInfo)
@@ -513,7 +513,7 @@ namespace FolderCompare
             Color rowColor = settings.color4Empty;
             Image img = imglist.Images[(int)ImageIndexList.FOLDER];
 
-            object[] row1Val = new object[] { SystemIcons.Warning, string.Empty, string.Empty,
+            object[] row1Val = new object[] { SystemIcons.Warning.ToBitmap(), string.Empty, string.Empty,
                 string.Empty, string.Empty };
 
             foreach (CompareFolderInfo info in aiCompareFileInfo)
