@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using FolderCompare;
 
@@ -30,6 +32,65 @@ namespace FolderCompare.Tests
             Environment.SetEnvironmentVariable("appdata", root);
             AppDataFolder = Environment.ExpandEnvironmentVariables("%appdata%\\Erapmoc Redlof");
             ClearTrialState();
+
+            // The desktop's opener is replaced by one that writes down what it was given.
+            string bin = TempFolder();
+            string opener = Path.Combine(bin, "xdg-open");
+            File.WriteAllText(opener, "#!/bin/sh\necho \"$1\" >> '" + OpenedLog + "'\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + opener).WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + Environment.GetEnvironmentVariable("PATH"));
+        }
+
+        static readonly string OpenedLog = Path.Combine(Path.GetTempPath(), "fc-opened-" + Guid.NewGuid().ToString("N"));
+
+        /// <summary>What the program handed to the desktop's opener so far, waiting for count of them.</summary>
+        public static string[] Opened(int count)
+        {
+            for (int i = 0; i < 100 && (!File.Exists(OpenedLog) || File.ReadAllLines(OpenedLog).Length < count); i++)
+                System.Threading.Thread.Sleep(50);
+            return File.Exists(OpenedLog) ? File.ReadAllLines(OpenedLog) : new string[0];
+        }
+
+        [DllImport("libc")] static extern int dup(int fd);
+        [DllImport("libc")] static extern int dup2(int fd, int fd2);
+        [DllImport("libc")] static extern int close(int fd);
+        [DllImport("libc")] static extern int creat(string path, int mode);
+
+        /// <summary>What an action writes on the process's standard output.</summary>
+        public static string Stdout(Action action)
+        {
+            string file = Path.GetTempFileName();
+            int saved = dup(1), fd = creat(file, 420);
+            dup2(fd, 1);
+            close(fd);
+            try
+            {
+                action();
+            }
+            finally
+            {
+                dup2(saved, 1);
+                close(saved);
+            }
+            return File.ReadAllText(file);
+        }
+
+        /// <summary>Raises a control's event the way Windows Forms does, through its On... method.</summary>
+        public static void Raise(Control control, string onEvent, EventArgs e)
+        {
+            control.GetType().GetMethod(onEvent, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
+        }
+
+        public static void Drop(Control target, params string[] paths)
+        {
+            Raise(target, "OnDragDrop", new DragEventArgs(new DataObject(DataFormats.FileDrop, paths), 0, 0, 0, DragDropEffects.All, DragDropEffects.All));
+        }
+
+        public static void Select(DataGridView dgv, params int[] rows)
+        {
+            dgv.ClearSelection();
+            foreach (int row in rows)
+                dgv.Rows[row].Selected = true;
         }
 
         public static void ClearTrialState()
@@ -128,12 +189,12 @@ namespace FolderCompare.Tests
 
         public int Pending { get { return m_steps.Count; } }
 
-        public Dialogs Then<T>(Action<T> answer) where T : Form
+        public Dialogs Then<T>(Action<T> answer, string title = null) where T : Form
         {
             m_steps.Enqueue(f =>
             {
                 T form = f as T;
-                if (form == null) return false;
+                if (form == null || (title != null && form.Text != title)) return false;
                 answer(form);
                 return true;
             });
