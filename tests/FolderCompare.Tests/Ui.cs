@@ -95,7 +95,7 @@ namespace FolderCompare.Tests
 
         public static void ClearTrialState()
         {
-            foreach (string folder in new[] { AppDataFolder, LocalDataFolder })
+            foreach (string folder in new[] { AppDataFolder, LocalDataFolder }.Where(Directory.Exists))
                 foreach (string file in TrialFiles)
                     File.Delete(Path.Combine(folder, file));
         }
