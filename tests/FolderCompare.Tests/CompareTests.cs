@@ -163,7 +163,7 @@ namespace FolderCompare.Tests
             Assert.Equal("Please select one folder in each side.", message);
         }
 
-        static void SetSettings(bool compareSubFolders, Color same)
+        void SetSettings(bool compareSubFolders, Color same)
         {
             using (new Dialogs().Then<SettingForm>(f =>
             {
@@ -172,7 +172,7 @@ namespace FolderCompare.Tests
                 Ui.Click(f, "btn_ok");
             }))
             {
-                Ui.Click(Application.OpenForms.OfType<MainUI>().First(), "btn_settings");
+                Ui.Click(m_ui, "btn_settings");
             }
         }
 

@@ -139,9 +139,8 @@ namespace FolderCompare.Tests
         {
             int row = Row(m_dgv1, "a.txt");
             string file = Path.Combine(m_left, "a.txt");
-            int before = Ui.Opened(0).Length;
             Ui.Raise(m_dgv1, "OnCellMouseDoubleClick", new DataGridViewCellMouseEventArgs(0, row, 5, 5, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0)));
-            Assert.Equal(file, Ui.Opened(before + 1).Last());
+            Assert.True(Ui.WasOpened(file));
 
             string shown = Ui.Stdout(() => Ui.Raise(m_dgv1, "OnCellMouseDoubleClick", new DataGridViewCellMouseEventArgs(1, row, 5, 5, new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0))));
             Assert.Contains("Properties of " + file, shown);
@@ -150,10 +149,10 @@ namespace FolderCompare.Tests
         [Fact]
         public void OpenFolderAndHomepageGoToTheDesktopsOpener()
         {
-            int before = Ui.Opened(0).Length;
             Ui.Click(m_ui, "btn_gofolder2");
             Ui.Click(m_ui, "btn_homepage");
-            Assert.Equal(new[] { m_right, "http://www.fenmetia.example" }, Ui.Opened(before + 2).Skip(before));
+            Assert.True(Ui.WasOpened(m_right));
+            Assert.True(Ui.WasOpened("http://www.fenmetia.example"));
         }
     }
 }

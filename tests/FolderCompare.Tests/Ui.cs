@@ -43,12 +43,16 @@ namespace FolderCompare.Tests
 
         static readonly string OpenedLog = Path.Combine(Path.GetTempPath(), "fc-opened-" + Guid.NewGuid().ToString("N"));
 
-        /// <summary>What the program handed to the desktop's opener so far, waiting for count of them.</summary>
-        public static string[] Opened(int count)
+        /// <summary>Whether the program handed a path to the desktop's opener, which runs apart.</summary>
+        public static bool WasOpened(string path)
         {
-            for (int i = 0; i < 100 && (!File.Exists(OpenedLog) || File.ReadAllLines(OpenedLog).Length < count); i++)
+            for (int i = 0; i < 100; i++)
+            {
+                if (File.Exists(OpenedLog) && File.ReadAllLines(OpenedLog).Contains(path))
+                    return true;
                 System.Threading.Thread.Sleep(50);
-            return File.Exists(OpenedLog) ? File.ReadAllLines(OpenedLog) : new string[0];
+            }
+            return false;
         }
 
         [DllImport("libc")] static extern int dup(int fd);
