@@ -306,7 +306,7 @@ namespace FolderCompare
         private void Compare2Folders(string sPath1, string sPath2, bool bShowError)
         {
 	        	// The whole form is disabled and its children stop laying out while the grids are
-	        	// refilled. The success path re-enables the form and resumes layout at the end.
+	        	// refilled. Both the error path and the success path re-enable the form and resume layout.
 	        	this.Enabled = false;
 	        	foreach (Control c in this.Controls)
                 {
@@ -324,6 +324,10 @@ namespace FolderCompare
                 // user-started compare.
                 if (!CompareUtility.Compare2Folder(sPath1, sPath2, dgv1, dgv2, imglist, ref m_sError, ref resInfo, m_settings))
             	{
+            		foreach (Control c in this.Controls)
+            		{
+            			c.ResumeLayout();
+            		}
             		this.Enabled=true;
             		if(bShowError)
 		            {

@@ -86,6 +86,13 @@ namespace FolderCompare.Tests
             Assert.Equal("Left Folder Path is not assigned.", message);
             Assert.Equal(0, m_dgv1.Rows.Count);
             Assert.Equal(0, m_dgv2.Rows.Count);
+
+            // The failed compare leaves the window's panels laying out again.
+            bool laidOut = false;
+            Panel panel = Ui.Find<Panel>(m_ui, "pn_topleft");
+            panel.Layout += delegate { laidOut = true; };
+            panel.PerformLayout();
+            Assert.True(laidOut);
         }
 
         [Fact]
