@@ -910,7 +910,7 @@ namespace FolderCompare
                 string dir = bIsFile ? (bLeft ? fcomp.fi1.Directory.FullName : fcomp.fi2.Directory.FullName)
                     : (bLeft ? dcomp.di1.Parent.FullName : dcomp.di2.Parent.FullName);
                 string newpath = Path.Combine(dir, newname);
-                if (!string.IsNullOrEmpty(newpath))
+                if (!string.IsNullOrEmpty(newname))
                 {
                     Win32Helper.OperateFiles(oldpath, newpath, Win32Helper.FO_Func.FO_RENAME, ref m_sError);
                     Compare2Folders(m_path1, m_path2, false);
