@@ -557,6 +557,7 @@ namespace FolderCompare
             ui.Left = this.Left + 15;
 
             ui.ShowDialog();
+            ui.Dispose();
 
         }
 
