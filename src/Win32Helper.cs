@@ -26,13 +26,13 @@ namespace FolderCompare
 			public string lpParameters;
 			public string lpDirectory;
 			public int nShow;
-			public int hInstApp;
-			public int lpIDList;
+			public IntPtr hInstApp;
+			public IntPtr lpIDList;
 			public string lpClass;
-			public int hkeyClass;
+			public IntPtr hkeyClass;
 			public uint dwHotKey;
-			public int hIcon;
-			public int hProcess;
+			public IntPtr hIcon;
+			public IntPtr hProcess;
 		}
 		[DllImport("shell32.dll")]
 		public static extern bool ShellExecuteEx(ref ShellExecuteInfo lpExecInfo);

@@ -7,8 +7,9 @@
  * target is overwritten and a deleted item is gone. ShellExecuteEx knows only the
  * "properties" verb: in place of the shell's Properties window it prints the item's
  * properties on standard output.
- * The structures mirror Win32Helper.SHFILEOPSTRUCT and Win32Helper.ShellExecuteInfo as Mono
- * marshals them.
+ * SHFILEOPSTRUCT mirrors Win32Helper.SHFILEOPSTRUCT as Mono marshals it. ShellExecuteInfo is
+ * the Windows SHELLEXECUTEINFO layout, and like the shell, ShellExecuteEx fails when cbSize is
+ * not its size.
  */
 #define _XOPEN_SOURCE 700
 #include <stdint.h>
@@ -48,13 +49,13 @@ typedef struct {
 	const char *lpParameters;
 	const char *lpDirectory;
 	int32_t nShow;
-	int32_t hInstApp;
-	int32_t lpIDList;
+	void *hInstApp;
+	void *lpIDList;
 	const char *lpClass;
-	int32_t hkeyClass;
+	void *hkeyClass;
 	uint32_t dwHotKey;
-	int32_t hIcon;
-	int32_t hProcess;
+	void *hIcon;
+	void *hProcess;
 } ShellExecuteInfo;
 
 /* Converts one NUL-ended UTF-16 string to a new UTF-8 string. */
@@ -200,8 +201,8 @@ int32_t SHFileOperation(SHFILEOPSTRUCT *op)
 int32_t ShellExecuteEx(ShellExecuteInfo *info)
 {
 	struct stat st;
-	if (!info->lpVerb || strcmp(info->lpVerb, "properties") != 0 || !info->lpFile
-	    || stat(info->lpFile, &st) != 0)
+	if (info->cbSize != (int32_t)sizeof(ShellExecuteInfo) || !info->lpVerb
+	    || strcmp(info->lpVerb, "properties") != 0 || !info->lpFile || stat(info->lpFile, &st) != 0)
 		return 0;
 	char when[32];
 	strftime(when, sizeof when, "%Y-%m-%d %H:%M:%S", localtime(&st.st_mtime));
