@@ -336,13 +336,13 @@ namespace FolderCompare
             		return ;
             	}
 
-                string sInfo = resInfo["file_count_1"].ToString() + " File(s); ";
-                sInfo += resInfo["folder_count_1"].ToString() + " Folder(s);";
-                sInfo += resInfo["folder_size_1"].ToString();
+                string sInfo = resInfo[CompareUtility.sFileCount1].ToString() + " File(s); ";
+                sInfo += resInfo[CompareUtility.sFolderCount1].ToString() + " Folder(s);";
+                sInfo += resInfo[CompareUtility.sFolderSize1].ToString();
                 lb1.Text = sInfo;
-                sInfo = resInfo["file_count_2"].ToString() + " File(s); ";
-                sInfo += resInfo["folder_count_2"].ToString() + " Folder(s); ";
-                sInfo += resInfo["folder_size_2"].ToString();
+                sInfo = resInfo[CompareUtility.sFileCount2].ToString() + " File(s); ";
+                sInfo += resInfo[CompareUtility.sFolderCount2].ToString() + " Folder(s); ";
+                sInfo += resInfo[CompareUtility.sFolderSize2].ToString();
                 lb2.Text = sInfo;
 
                 dgv1.ClearSelection();
