@@ -274,10 +274,10 @@ namespace FolderCompare
             }
 
             //颜色比较
-            AddFileRowToListView(dgv1, dgv2, alCompared, imglist, settings);
+            AddFileRowToDataGridView(dgv1, dgv2, alCompared, imglist, settings);
             // Matched pairs go in before unmatched ones. Each call adds one row to each grid per
             // entry, so row i of dgv1 and row i of dgv2 always describe the same pair.
-            AddFileRowToListView(dgv1, dgv2, alCompared2, imglist, settings);
+            AddFileRowToDataGridView(dgv1, dgv2, alCompared2, imglist, settings);
 
             // Subfolders are listed only after the file rows are added, so folder rows always
             // follow file rows in both grids.
@@ -332,8 +332,8 @@ namespace FolderCompare
                     alCompared2.Add(new CompareFolderInfo(null, di2));
                 }
             }
-            AddFolderRowToListView(dgv1, dgv2, alCompared, imglist, settings);
-            AddFolderRowToListView(dgv1, dgv2, alCompared2, imglist, settings);
+            AddFolderRowToDataGridView(dgv1, dgv2, alCompared, imglist, settings);
+            AddFolderRowToDataGridView(dgv1, dgv2, alCompared2, imglist, settings);
 
             return true;
 		}
@@ -439,10 +439,10 @@ namespace FolderCompare
 		/// <param name="aiCompareFileInfo"></param>
 		/// <param name="imglist"></param>
 		/// <param name="settings"></param>
-		public static void AddFileRowToListView(DataGridView dgv1, DataGridView dgv2, ArrayList aiCompareFileInfo, ImageList imglist, CompareUISettings settings)
+		public static void AddFileRowToDataGridView(DataGridView dgv1, DataGridView dgv2, ArrayList aiCompareFileInfo, ImageList imglist, CompareUISettings settings)
 		{
             // Every entry adds exactly one row to dgv1 and one to dgv2, keeping the grids
-            // row-aligned. A side with no file gets the row1Val placeholder.
+            // row-aligned. A side with no file gets the emptyRowVal placeholder.
             int idx = 0;
             Color rowColor = settings.color4Empty;
             // imglist must hold an image at ImageIndexList.FILE.
@@ -451,7 +451,7 @@ namespace FolderCompare
 
             // The placeholder has a warning icon, as a bitmap that every image cell can paint, and
             // four empty cells, so each grid needs five columns with the image column first.
-            object[] row1Val = new object[] { SystemIcons.Warning.ToBitmap(), string.Empty, string.Empty,
+            object[] emptyRowVal = new object[] { SystemIcons.Warning.ToBitmap(), string.Empty, string.Empty,
                 string.Empty, string.Empty };
 
             foreach (CompareFileInfo info in aiCompareFileInfo)
@@ -470,7 +470,7 @@ namespace FolderCompare
                 else
                 {
                     compRes = CompareResultType.NOTSAME;
-                    idx = dgv1.Rows.Add(row1Val);
+                    idx = dgv1.Rows.Add(emptyRowVal);
                     rowColor = settings.color4Empty;
                 }
 
@@ -491,7 +491,7 @@ namespace FolderCompare
                 else
                 {
                     compRes = CompareResultType.NOTSAME;
-                    idx = dgv2.Rows.Add(row1Val);
+                    idx = dgv2.Rows.Add(emptyRowVal);
                     rowColor = settings.color4Empty;
                 }
 
@@ -503,20 +503,20 @@ namespace FolderCompare
 
 
         /// <summary>
-        /// Folder counterpart of AddFileRowToListView, with the same row alignment and placeholder.
+        /// Folder counterpart of AddFileRowToDataGridView, with the same row alignment and placeholder.
         /// When bFigureFolderSize is set, each size cell recurses through the whole subtree.
         /// </summary>
-        public static void AddFolderRowToListView(DataGridView dgv1, DataGridView dgv2, ArrayList aiCompareFileInfo, ImageList imglist, CompareUISettings settings)
+        public static void AddFolderRowToDataGridView(DataGridView dgv1, DataGridView dgv2, ArrayList aiCompareFolderInfo, ImageList imglist, CompareUISettings settings)
         {
             CompareResultType compRes = CompareResultType.UNKNOWN;   
             int idx = 0;
             Color rowColor = settings.color4Empty;
             Image img = imglist.Images[(int)ImageIndexList.FOLDER];
 
-            object[] row1Val = new object[] { SystemIcons.Warning.ToBitmap(), string.Empty, string.Empty,
+            object[] emptyRowVal = new object[] { SystemIcons.Warning.ToBitmap(), string.Empty, string.Empty,
                 string.Empty, string.Empty };
 
-            foreach (CompareFolderInfo info in aiCompareFileInfo)
+            foreach (CompareFolderInfo info in aiCompareFolderInfo)
             {
                 if (info.di1 != null)
                 {
@@ -535,7 +535,7 @@ namespace FolderCompare
                 else
                 {
                     compRes = CompareResultType.NOTSAME;
-                    idx = dgv1.Rows.Add(row1Val);
+                    idx = dgv1.Rows.Add(emptyRowVal);
                     rowColor = settings.color4Empty;
                 }
 
@@ -555,7 +555,7 @@ namespace FolderCompare
                 else
                 {
                     compRes = CompareResultType.NOTSAME;
-                    idx = dgv2.Rows.Add(row1Val);
+                    idx = dgv2.Rows.Add(emptyRowVal);
                     rowColor = settings.color4Empty;
                 }
 

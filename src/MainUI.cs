@@ -38,7 +38,7 @@ namespace FolderCompare
         private int m_nDaysUsed = 20;
 
         private string m_sRegKey ="";
-        private bool m_bPath1JustDragedIn;
+        private bool m_bPath1JustDraggedIn;
         private static CompareUISettings m_settings=null ;
         private static string m_sSettingFilePath=null ;
         private static string m_sLocalPath;
@@ -53,7 +53,7 @@ namespace FolderCompare
             InitializeComponent();
             // Sizes the panels and grids from the designer size before the first show. SizeChanged
             // repeats this on every resize.
-            ResetAllPannelsPosition();
+            ResetAllPanelsPosition();
         }
 
         private void MainUI_Load(object sender, EventArgs e)
@@ -215,9 +215,9 @@ namespace FolderCompare
 	        	if(drops.Length==1)
 	        	{
         			string sPath=drops[0];
-        			if (!m_bPath1JustDragedIn || tb_folder1.Text.Trim() == string.Empty)
+        			if (!m_bPath1JustDraggedIn || tb_folder1.Text.Trim() == string.Empty)
                     {
-                        m_bPath1JustDragedIn = true;
+                        m_bPath1JustDraggedIn = true;
                         if (Directory.Exists(sPath))
                         {
                             tb_folder1.Text = sPath;
@@ -230,7 +230,7 @@ namespace FolderCompare
                     }
                     else
                     {
-                        m_bPath1JustDragedIn = false;
+                        m_bPath1JustDraggedIn = false;
                         if (Directory.Exists(sPath))
                         {
                             tb_folder2.Text = sPath;
@@ -563,9 +563,9 @@ namespace FolderCompare
 
         private void MainUI_SizeChanged(object sender, EventArgs e)
         {
-            ResetAllPannelsPosition();
+            ResetAllPanelsPosition();
         }
-        private void ResetAllPannelsPosition()
+        private void ResetAllPanelsPosition()
         {
             foreach (Control c in this.Controls)
             {
@@ -987,15 +987,15 @@ namespace FolderCompare
         {
             DataGridView dgv = dgv1;
             if (dgv.Rows.Count == 0) return;
-            int currSelcted = -1;
+            int currSelected = -1;
             int toNextdiff = -1;
             foreach (DataGridViewRow dr in dgv.SelectedRows)
             {
-                if (dr.Index > currSelcted)
-                    currSelcted = dr.Index;
+                if (dr.Index > currSelected)
+                    currSelected = dr.Index;
             }
             CompareResultType cr;
-            for (int i = currSelcted + 1; i < dgv.Rows.Count; i++)
+            for (int i = currSelected + 1; i < dgv.Rows.Count; i++)
             {
                 cr = (CompareResultType)dgv.Rows[i].Cells[0].Tag;
                 if(cr==CompareResultType.NOTSAME)
@@ -1026,15 +1026,15 @@ namespace FolderCompare
             if (dgv.Rows.Count == 0) return;
             // The search starts before the lowest selected row, or at the last row when nothing is
             // selected. Rows.Count as the result means nothing was found.
-            int currSelcted = dgv.Rows.Count;
+            int currSelected = dgv.Rows.Count;
             int toPrevdiff =dgv.Rows.Count;
             foreach (DataGridViewRow dr in dgv.SelectedRows)
             {
-                if (dr.Index < currSelcted)
-                    currSelcted = dr.Index;
+                if (dr.Index < currSelected)
+                    currSelected = dr.Index;
             }
             CompareResultType cr;
-            for (int i = currSelcted - 1; i >= 0; i--)
+            for (int i = currSelected - 1; i >= 0; i--)
             {
                 cr = (CompareResultType)dgv.Rows[i].Cells[0].Tag;
                 if (cr == CompareResultType.NOTSAME)

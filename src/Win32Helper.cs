@@ -47,7 +47,7 @@ namespace FolderCompare
 			int bRepaint//repaint flag
 			);
 		[DllImport("User32.dll ")]
-		public static extern IntPtr FindWindowEx(IntPtr parent, IntPtr childe, string strclass, string strname);//原型是 FindWindowEx
+		public static extern IntPtr FindWindowEx(IntPtr parent, IntPtr childAfter, string strclass, string strname);//原型是 FindWindowEx
 
 		[StructLayout(LayoutKind.Sequential)]
 		public class SECURITY_ATTRIBUTES
@@ -246,7 +246,7 @@ FO_RENAME     A group of files has been (or is about to be) renamed.
 		/// <param name="sCmd">--完整的命令</param>
 		/// <param name="sError">--错误信息</param>
 		/// <returns>--是否执行成功</returns>
-		public static bool ExcuteCmd(string sCmd, ref string sError)
+		public static bool ExecuteCmd(string sCmd, ref string sError)
 		{
 			STARTUPINFO aInfo = new STARTUPINFO();
 			PROCESS_INFORMATION pInfo = new PROCESS_INFORMATION();
