@@ -381,8 +381,8 @@ namespace FolderCompare
 			{
 				// Listing both folders is a probe for access. The result is discarded, and any
 				// exception's message becomes sError.
-				string[] dd = Directory.GetFiles(sPath1);
-				dd = Directory.GetFiles(sPath2);
+				Directory.GetFiles(sPath1);
+				Directory.GetFiles(sPath2);
 			}
 			catch (Exception exp)
 			{

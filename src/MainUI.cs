@@ -934,7 +934,7 @@ namespace FolderCompare
                 currentSelectedRowPath = GetDgvRowPath(bLeftToRight, dr.Index, false);
                 if (!string.IsNullOrEmpty(currentSelectedRowPath))
                 {
-                    sb.Append((currentSelectedRowPath + '\0'));
+                    sb.Append(currentSelectedRowPath + '\0');
                 }
             }
 
@@ -1135,7 +1135,7 @@ namespace FolderCompare
                 currentSelectedRowPath = GetDgvRowPath(bLeft, dr.Index, false);
                 if (!string.IsNullOrEmpty(currentSelectedRowPath))
                 {
-                    sb.Append((currentSelectedRowPath + '\0'));
+                    sb.Append(currentSelectedRowPath + '\0');
                 }
             }
             if (sb.Length == 0)

@@ -231,8 +231,7 @@ FO_RENAME     A group of files has been (or is about to be) renamed.
 			{
 				// Zero parent and child search the top-level windows, and a null class matches any
 				// class, so only the exact title decides. IntPtr.Zero means no window matched.
-				IntPtr hTarget = FindWindowEx(IntPtr.Zero,IntPtr.Zero, null, sWindowTitle);
-				return hTarget;
+				return FindWindowEx(IntPtr.Zero,IntPtr.Zero, null, sWindowTitle);
 			}
 			catch(Exception exp)
 			{
@@ -310,7 +309,7 @@ FO_RENAME     A group of files has been (or is about to be) renamed.
 				int iRet = SHFileOperation(ref _ShFile);
 				// Any non-zero return counts as failure. sError is set only when an exception is
 				// thrown.
-				bIsOK = (iRet==0) ? true : false;
+				bIsOK = iRet == 0;
 			}
 			catch (Exception exp)
 			{
