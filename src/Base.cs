@@ -133,8 +133,8 @@ namespace FolderCompare
 				SaveXMLElement(xtw, CONST_DATA.sColor4Diff, this.color4Diff.ToArgb().ToString() );
 				SaveXMLElement(xtw, CONST_DATA.sColor4NotCompared, this.color4NotCompared.ToArgb().ToString() );
 				SaveXMLElement(xtw, CONST_DATA.sColor4Empty, this.color4Empty.ToArgb().ToString() );
-				SaveXMLElement(xtw, CONST_DATA.sDbClickOnIcon, this.sDbClickIcon.ToString() );
-				SaveXMLElement(xtw, CONST_DATA.sDbClickOnRow, this.sDbClickRow.ToString() );
+				SaveXMLElement(xtw, CONST_DATA.sDbClickOnIcon, this.sDbClickIcon );
+				SaveXMLElement(xtw, CONST_DATA.sDbClickOnRow, this.sDbClickRow );
 
 				xtw.WriteEndElement();	//Root
 				xtw.WriteEndDocument();	// End
