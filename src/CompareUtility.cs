@@ -503,8 +503,9 @@ namespace FolderCompare
 
 
         /// <summary>
-        /// Folder counterpart of AddFileRowToDataGridView, with the same row alignment and placeholder.
-        /// When bFigureFolderSize is set, each size cell recurses through the whole subtree.
+        /// Folder counterpart of AddFileRowToDataGridView, with the same row alignment and
+        /// placeholder. When bFigureFolderSize is set, each size cell recurses through the whole
+        /// subtree.
         /// </summary>
         public static void AddFolderRowToDataGridView(DataGridView dgv1, DataGridView dgv2, ArrayList aiCompareFolderInfo, ImageList imglist, CompareUISettings settings)
         {

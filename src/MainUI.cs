@@ -306,7 +306,8 @@ namespace FolderCompare
         private void Compare2Folders(string sPath1, string sPath2, bool bShowError)
         {
 	        	// The whole form is disabled and its children stop laying out while the grids are
-	        	// refilled. Both the error path and the success path re-enable the form and resume layout.
+	        	// refilled. Both the error path and the success path re-enable the form and resume
+	        	// layout.
 	        	this.Enabled = false;
 	        	foreach (Control c in this.Controls)
                 {
